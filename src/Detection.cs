@@ -108,7 +108,23 @@ namespace TOOL
         /// <returns></returns>
         public static string ToDBC(string enter)
         {
-            return enter;
+            if (enter == null)
+            {
+                return enter;
+            }
+            char[] c = enter.ToCharArray();
+            for (int i = 0; i < c.Length; i++)
+            {
+                if (c[i] == 12288)//全角空格
+                {
+                    c[i] = (char)32;
+                }
+                else if (c[i] > 65280 && c[i] < 65375)
+                {
+                    c[i] = (char)(c[i] - 65248);
+                }
+            }
+            return new string(c);
         }
 
         /// <summary>
@@ -174,6 +190,16 @@ namespace TOOL
 
         public static DataTable dtReplaceBiaoQian(DataTable datatable, string str1, string str2)
         {
+            foreach (DataRow dr in datatable.Rows)
+            {
+                for (int i = 0; i < datatable.Columns.Count; i++)
+                {
+                    if (dr[i].GetType() == typeof(string))
+                    {
+                        dr[i] = dr[i].ToString().Replace(str1, str2);
+                    }
+                }
+            }
             return datatable;
         }
         /// <summary>

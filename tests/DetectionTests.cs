@@ -54,4 +54,25 @@ public class DetectionTests
         Assert.Equal("中", Detection.GetLengStr("中文abc", 2));
         Assert.Equal("a<b", Detection.GetLengStr("a&lt;b", 5));
     }
+
+    [Fact]
+    public void ToDBCTurnsFullWidthIntoHalfWidth()
+    {
+        Assert.Equal("AZ az 09!~中文", Detection.ToDBC("ＡＺ\u3000ａｚ ０９！～中文"));
+        Assert.Equal("&lt;b&gt;", Detection.replacebiaoji("＜ｂ＞"));
+    }
+
+    [Fact]
+    public void DtReplaceBiaoQianReplacesInStringCellsOnly()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Text", typeof(string));
+        table.Columns.Add("Num", typeof(int));
+        table.Rows.Add("[b]x[b]", 11);
+        table.Rows.Add("none", 1);
+        Detection.dtReplaceBiaoQian(table, "[b]", "1");
+        Assert.Equal("1x1", table.Rows[0]["Text"]);
+        Assert.Equal("none", table.Rows[1]["Text"]);
+        Assert.Equal(11, table.Rows[0]["Num"]);
+    }
 }
