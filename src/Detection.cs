@@ -16,8 +16,21 @@ namespace TOOL
     public class Detection
     {
         private static DataTable dt;
+
+        /// <summary>
+        /// 读取屏蔽词（只读取一次）
+        /// </summary>
+        private static void LoadFeifa()
+        {
+            if (dt == null)
+            {
+                dt = DBClass.ExecuteDataTable("select F_Word from FilterWord");
+            }
+        }
+
         public static bool getfeifaflag(string enter)
         {
+            LoadFeifa();
             enter = ToDBC(enter);
             bool flag = true;
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -37,6 +50,13 @@ namespace TOOL
         /// <returns></returns>
         public static string replacefeifa(string enter)
         {
+            LoadFeifa();
+            enter = ToDBC(enter);
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                string word = dt.Rows[i][0].ToString();
+                enter = enter.Replace(word, new string('*', word.Length));
+            }
             return enter;
         }
 
