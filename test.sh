@@ -8,5 +8,9 @@ wait_port() { for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/nul
 dotnet build TOOL.csproj
 # SQL Server 替身: 127.0.0.1:14330, 空数据库加上 src/schema.sql
 python3 stubs/sqlserver.py 14330 "$run/test.db" src/schema.sql &
+# 短信网关替身: 127.0.0.1:18090, 只接受 SendMsg 的账号
+python3 stubs/smsgateway.py 18090 YOUR_SMS_ACCOUNT YOUR_SMS_PASSWORD "$run" &
 wait_port 14330
+wait_port 18090
+export TOOL_TEST_RUN="$run"
 dotnet test tests/TOOL.Tests.csproj

@@ -51,7 +51,7 @@ namespace TOOL
 
               messageBody.account = account;
               messageBody.password = password;
-              messageBody.sendDateTime = DateTime.Now.AddMinutes(2).ToString("yyyyMMddHHmmss");
+              messageBody.sendDateTime = DateTime.Now.AddMinutes(Minute).ToString("yyyyMMddHHmmss");
               messageBody.destmobile = Mobile.Trim().TrimEnd(';');
               messageBody.msgText = Msg.Trim() + "【zalnetia】";
               TOOL.JianzhouWebservice.sendTimelyMessage messageSend = new TOOL.JianzhouWebservice.sendTimelyMessage(messageBody);
