@@ -10,7 +10,10 @@ dotnet build TOOL.csproj
 python3 stubs/sqlserver.py 14330 "$run/test.db" src/schema.sql &
 # 短信网关替身: 127.0.0.1:18090, 只接受 SendMsg 的账号
 python3 stubs/smsgateway.py 18090 YOUR_SMS_ACCOUNT YOUR_SMS_PASSWORD "$run" &
+# SMTP 服务器 (Debian 的 python3-aiosmtpd): 127.0.0.1:2525, 邮件写入 Maildir "$run/mail"
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$run/mail" &
 wait_port 14330
 wait_port 18090
+wait_port 2525
 export TOOL_TEST_RUN="$run"
 dotnet test tests/TOOL.Tests.csproj

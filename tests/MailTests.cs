@@ -1,3 +1,10 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
 using TOOL;
 using Xunit;
 
@@ -10,5 +17,34 @@ public class MailTests
         Assert.NotEqual("someone@example.test", token);
         Assert.Equal("someone@example.test", MyEmailTest.DeCode(token));
         Assert.Null(MyEmailTest.DeCode("not base64!"));
+    }
+
+    [Fact]
+    public void ReginsEmailDeliversTheActivationLink()
+    {
+        MyEmailTest.ReginsEmail("someone@example.test");
+        AssertMail("someone@example.test", "HKFRM註冊郵箱驗證", "F/Activate.aspx?UN=");
+    }
+
+    [Fact]
+    public void ResetEmailDeliversTheResetLink()
+    {
+        MyEmailTest.ResetEmail("reset@example.test");
+        AssertMail("reset@example.test", "HKFRM郵箱驗證", "F/Activatep.aspx?UN=");
+    }
+
+    static void AssertMail(string to, string subject, string page)
+    {
+        string maildir = Path.Combine(Environment.GetEnvironmentVariable("TOOL_TEST_RUN"), "mail", "new");
+        string mail = Directory.GetFiles(maildir).Select(File.ReadAllText).Single(m => m.Contains("X-RcptTo: " + to + "\n"));
+        string head = mail.Substring(0, mail.IndexOf("\n\n"));
+        Func<string, string> header = name => Regex.Match(head, "^" + name + ": (.*)$", RegexOptions.Multiline).Groups[1].Value;
+        Assert.Equal(ConfigurationManager.AppSettings["EmialName"], header("From"));
+        Assert.Equal(subject, HttpUtility.UrlDecode(header("Subject").Replace("=?utf-8?Q?", "").Replace("?=", "").Replace('=', '%'), Encoding.UTF8));
+        Assert.StartsWith("text/html", header("Content-Type"));
+        string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(head.Length + 2)));
+        string link = ConfigurationManager.AppSettings["HttpUrl"] + page + MyEmailTest.EnCode(to);
+        Assert.Contains("<a href=\"" + link + "\" target=\"_blank\">" + link + "</a>", body);
+        Assert.Equal(to, MyEmailTest.DeCode(link.Substring(link.IndexOf("UN=") + 3)));
     }
 }
