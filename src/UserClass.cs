@@ -11,12 +11,12 @@ namespace TOOL
     public class UserClass
     {
         /// <summary>
-        /// 检查用户登录状态（始终返回 true）
+        /// 检查用户登录状态
         /// </summary>
         /// <returns></returns>
         public static bool TestUserLogin()
         {
-            return true;
+            return HttpContext.Current.Request.Cookies["LoginVal"] != null;
         }
         /// <summary>
         /// 获取 LoginVal 原来的值
