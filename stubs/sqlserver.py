@@ -126,8 +126,10 @@ def result_set(cursor, rows):
                     out += b'\xff' * (8 if big else 2)
                     continue
                 data = value_bytes(v)
-                out += (struct.pack('<QI', len(data), len(data)) + data + b'\0\0\0\0' if big and data
-                        else struct.pack('<Q', 0) + b'\0\0\0\0' if big else struct.pack('<H', len(data)) + data)
+                if big:  # PLP: 总长度, 一个数据块, 结束块
+                    out += struct.pack('<Q', len(data)) + (struct.pack('<I', len(data)) + data if data else b'') + b'\0\0\0\0'
+                else:
+                    out += struct.pack('<H', len(data)) + data
             elif v is None:
                 out.append(0)
             elif kind == 'bit':
@@ -209,7 +211,7 @@ class Reader:
 class Session(socketserver.BaseRequestHandler):
     def setup(self):
         self.db = sqlite3.connect(self.server.dbfile, timeout=10, isolation_level=None,
-                                  detect_types=sqlite3.PARSE_DECLTYPES, check_same_thread=False)
+                                  detect_types=sqlite3.PARSE_DECLTYPES)
         self.transaction = 0
 
     def finish(self):
@@ -285,10 +287,11 @@ class Session(socketserver.BaseRequestHandler):
             self.db.execute('BEGIN')
             self.transaction += 1
             return envchange(8, struct.pack('<Q', self.transaction), b'') + token_done(0xFD, 0)
-        descriptor = struct.pack('<Q', self.transaction)
+        if request not in (7, 8):
+            return error_token(50000, 'The stand-in does not take transaction request %d.' % request) + token_done(0xFD, DONE_ERROR)
         if self.db.in_transaction:
             self.db.execute('COMMIT' if request == 7 else 'ROLLBACK')
-        return envchange(9 if request == 7 else 10, b'', descriptor) + token_done(0xFD, 0)
+        return envchange(request + 2, b'', struct.pack('<Q', self.transaction)) + token_done(0xFD, 0)
 
     def rpc(self, reader):
         reader.skip_all_headers()
@@ -326,8 +329,8 @@ class Session(socketserver.BaseRequestHandler):
                     out += token_done(done, DONE_MORE | DONE_COUNT, CMD_DML, cursor.rowcount)
                 else:
                     out += token_done(done, DONE_MORE)
-        except (sqlite3.Error, ValueError, SqlError) as e:
-            out += error_token(getattr(e, 'number', 50000), str(e))
+        except (sqlite3.Error, ValueError) as e:
+            out += error_token(50000, str(e))
             return bytes(out) + token_done(0xFE if in_proc else 0xFD, DONE_ERROR)
         if in_proc:
             return bytes(out) + b'\x79\0\0\0\0' + token_done(0xFE, 0)

@@ -35,6 +35,15 @@ public class DBClassTests
         Assert.Equal(typeof(int), table.Columns["S_Id"].DataType);
         Assert.Equal(new object[] { 101, "一中", 1 }, table.Rows[0].ItemArray);
 
+        using (SqlDataReader dr = DBClass.ExecuteReader("select S_Name from School where S_Id=101"))
+        {
+            Assert.True(dr.Read());
+            Assert.Equal("一中", dr[0]);
+        }
+        DataTable names = new DataTable();
+        DBClass.ExecuteDataAdapter("select S_Name from School where S_Id in(101,102)", CommandType.Text).Fill(names);
+        Assert.Equal(2, names.Rows.Count);
+
         DataTable all = DBClass.ExecuteDataTable("select S_Name from School where S_Id in(101,102) order by S_Id desc", CommandType.Text);
         Assert.Equal("二中", all.Rows[0][0]);
         Assert.Equal(2, DBClass.ExecuteNonQuery("delete from School where S_Id in(@Id,@Name)", Params(101, 102), CommandType.Text));
@@ -49,6 +58,8 @@ public class DBClassTests
             new SqlParameter("@Null", System.DBNull.Value) };
         DataTable row = DBClass.ExecuteDataTable("select @Id+1 as A,@Big as B,@Bit as C,@Real*2 as D,@Ansi as E,@Null as F", parms, CommandType.Text);
         Assert.Equal(new object[] { 202, 5000000000L, 1, 5.0, "中文", System.DBNull.Value }, row.Rows[0].ItemArray);
+        string longText = new string('长', 5000);
+        Assert.Equal(longText, DBClass.ExecuteScalar("select @Text", new[] { new SqlParameter("@Text", longText) }, CommandType.Text));
     }
 
     [Fact]
