@@ -68,14 +68,18 @@ def split_statements(sql):
 
 LEXEME = re.compile(r"('(?:[^']|'')*'|\[[^\]]*\]|\"[^\"]*\"|--[^\n]*|/\*.*?\*/)", re.S)
 NUMBER_WORD = re.compile(r"(?<![\w@#$.])(\d+(?:\.\d*)?)(?=[A-Za-z_])(?![eE][+-]?\d)")
+UNICODE_PREFIX = re.compile(r"(?<![\w@#$])[Nn]$")
 
 
 def tsql(sql):
-    """As SQL Server's lexer does, a number ends where a word starts ("1order" is "1 order")."""
+    """As SQL Server's lexer does, a number ends where a word starts ("1order" is "1 order"),
+    and N'…' is the string '…'."""
     parts = LEXEME.split(sql)
     for i in range(0, len(parts), 2):
         parts[i] = NUMBER_WORD.sub(lambda m: m.group(1) if m.group(1) == '0' and
                                    parts[i][m.end():m.end() + 1] in 'xX' else m.group(1) + ' ', parts[i])
+        if i + 1 < len(parts) and parts[i + 1].startswith("'"):
+            parts[i] = UNICODE_PREFIX.sub('', parts[i])
     return ''.join(parts)
 
 
@@ -351,7 +355,7 @@ def main():
     db.execute('PRAGMA journal_mode=WAL')
     for schema in sys.argv[3:]:
         with open(schema, encoding='utf-8-sig') as f:
-            db.executescript(f.read())
+            db.executescript(tsql(f.read()))
     db.close()
     server = Server(('127.0.0.1', port), Session)
     server.dbfile = dbfile
