@@ -154,14 +154,6 @@ namespace TOOL
         /// <returns></returns>
         public static DataTable dtReplaceFuHao(DataTable datatable)
         {
-            return dtReplace(datatable, replacefuhao);
-        }
-
-        /// <summary>
-        /// 对 DataTable 中每个字符串单元格做替换
-        /// </summary>
-        private static DataTable dtReplace(DataTable datatable, Func<string, string> replace)
-        {
             foreach (DataRow dr in datatable.Rows)
             {
                 for (int i = 0; i < datatable.Columns.Count; i++)
@@ -169,7 +161,7 @@ namespace TOOL
 
                     if (dr[i].GetType() == typeof(string))
                     {
-                        dr[i] = replace(dr[i].ToString());
+                        dr[i] = replacefuhao(dr[i].ToString());
                     }
                 }
 
@@ -218,7 +210,17 @@ namespace TOOL
 
         public static DataTable dtReplaceBiaoQian(DataTable datatable, string str1, string str2)
         {
-            return dtReplace(datatable, s => s.Replace(str1, str2));
+            foreach (DataRow dr in datatable.Rows)
+            {
+                for (int i = 0; i < datatable.Columns.Count; i++)
+                {
+                    if (dr[i].GetType() == typeof(string))
+                    {
+                        dr[i] = dr[i].ToString().Replace(str1, str2);
+                    }
+                }
+            }
+            return datatable;
         }
         /// <summary>
         ///  截取有限长度字符串
