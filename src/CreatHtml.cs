@@ -91,10 +91,11 @@ namespace TOOL
                 creatPath = HttpContext.Current.Server.MapPath(createPath);//页面生成存储目录
                 templetPath = HttpContext.Current.Server.MapPath(temPath);//模板路径
                 FileStream stream = System.IO.File.Open(templetPath, FileMode.Open, FileAccess.Read);//打开文件流
-                StreamReader sr = new StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8"));
-                StringBuilder sb = new StringBuilder(sr.ReadToEnd());
-                sr.Close();
-                sr.Dispose();
+                StringBuilder sb;
+                using (StreamReader sr = new StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")))
+                {
+                    sb = new StringBuilder(sr.ReadToEnd());
+                }
                 //替换主要数据列表数据
                 for (int i = 0; i < arrCount; i++)
                 {
@@ -102,7 +103,7 @@ namespace TOOL
                 }
                 CreatFolder(createPath);
                 //创建文件
-                FileInfo file = new FileInfo(HttpContext.Current.Server.MapPath(createPath + TheFileName));
+                FileInfo file = new FileInfo(creatPath + "/" + TheFileName);
                 if (file.Exists)
                 {
                     file.Attributes = FileAttributes.Normal;
@@ -110,11 +111,11 @@ namespace TOOL
                 }
                 FileStream streamWriter = File.Create(creatPath + "/" + TheFileName);//创建文件（路径，文件名）
                 UTF8Encoding utf = new UTF8Encoding(false);//无BOM格式
-                StreamWriter writer = new StreamWriter(streamWriter, utf);
-                writer.Write(sb.ToString());
-                writer.Flush();
-                writer.Close();
-                writer.Dispose();
+                using (StreamWriter writer = new StreamWriter(streamWriter, utf))
+                {
+                    writer.Write(sb.ToString());
+                    writer.Flush();
+                }
             }
             catch (Exception)
             {

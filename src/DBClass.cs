@@ -77,6 +77,7 @@ namespace TOOL
                 }
                 conn.Open();
                 retVal = cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
                 conn.Close();
             }
             return retVal;
@@ -158,6 +159,7 @@ namespace TOOL
                 }
                 conn.Open();
                 retVal = cmd.ExecuteScalar();
+                cmd.Parameters.Clear();
                 conn.Close();
             }
             return retVal;
@@ -210,7 +212,16 @@ namespace TOOL
                 }
             }
             conn.Open();
-            dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
+            cmd.Parameters.Clear();
             return dr;
         }
         public static SqlDataReader ExecuteReader(string cmdText, CommandType cmdtype)
@@ -220,7 +231,15 @@ namespace TOOL
             SqlCommand cmd = new SqlCommand(cmdText, conn);
             cmd.CommandType = cmdtype;
             conn.Open();
-            dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
             return dr;
         }
         public static SqlDataReader ExecuteReader(string cmdText)
@@ -230,7 +249,15 @@ namespace TOOL
             SqlCommand cmd = new SqlCommand(cmdText, conn);
             cmd.CommandType = CommandType.Text;
             conn.Open();
-            dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
             return dr;
         }
         /// <summary>
@@ -284,6 +311,7 @@ namespace TOOL
             }
             //此语句会自动填充并打开连接，最后关闭连接
             sda.Fill(Dtable);
+            sda.SelectCommand.Parameters.Clear();
             return Dtable;
         }
         public static DataTable ExecuteDataTable(string cmdText, CommandType cmdtype)

@@ -71,7 +71,7 @@ namespace TOOL
             enter = enter.Replace("&", "&amp;");
             enter = enter.Replace("\"", "&quot;");
             enter = enter.Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;");
-            enter = enter.Replace("'", "&acute;");
+            enter = enter.Replace("'", "&#39;");
             enter = enter.Replace("<", "&lt;");
             enter = enter.Replace(">", "&gt;");
             enter = enter.Replace("\n", "<br/>");
@@ -92,6 +92,7 @@ namespace TOOL
             outer = outer.Replace("<br/>", "\n");
             outer = outer.Replace("<br>", "\n");
             outer = outer.Replace("&acute;", "'");
+            outer = outer.Replace("&#39;", "'");
             outer = outer.Replace("&lt;", "<");
             outer = outer.Replace("&gt;", ">");
 
@@ -270,7 +271,7 @@ namespace TOOL
         public static bool IsMobile(string str_handset)
         {
 
-            string strRegex = "^[1]+[3,4,5,6,7,8]+\\d{9}";
+            string strRegex = "^[1][345678]\\d{9}$";
             return Regex.IsMatch(str_handset, strRegex);
         }
 

@@ -64,6 +64,10 @@ namespace TOOL
                         }
                     }
                 }
+                else if (System.IO.File.Exists(FileSetPath + PathName))
+                {
+                    return false;
+                }
                 ImageFileControl.PostedFile.SaveAs(FileSetPath + PathName);
 
 

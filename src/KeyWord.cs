@@ -99,16 +99,16 @@ namespace TOOL
                    startint = Findexof;
                    do
                    {
-                       startint = htmlcode1.LastIndexOf("<", startint - 1, startint - startatindex);
+                       startint = htmlcode1.LastIndexOf("<", Math.Max(startint - 1, 0), startint - startatindex);
 
                    } while (startint != -1 && htmlcode1.Substring(startint + 1, 1) == "/");
-                   endint = htmlcode1.LastIndexOf(">", Findexof - 1, Findexof - startatindex);
+                   endint = htmlcode1.LastIndexOf(">", Math.Max(Findexof - 1, 0), Findexof - startatindex);
                    if (startint <= endint)
                    {
-                       startint = htmlcode1.LastIndexOf("<", Findexof - 1, Findexof - startatindex);
+                       startint = htmlcode1.LastIndexOf("<", Math.Max(Findexof - 1, 0), Findexof - startatindex);
                        if (startint != -1 && htmlcode1.Substring(startint + 1, 1) != "/")
                        {
-                           if (htmlcode1.Substring(startint + 1, 1) == "a" || htmlcode1.Substring(startint + 1, 3) == "pre" || htmlcode1.Substring(startint + 1, 6) == "strong")
+                           if (htmlcode1.Substring(startint + 1, 1) == "a" || htmlcode1.Substring(startint + 1).StartsWith("pre") || htmlcode1.Substring(startint + 1).StartsWith("strong"))
                            {
                                startatindex = Findexof + keyword.Length;
                            }
@@ -122,7 +122,7 @@ namespace TOOL
                                keywordnumber += 1;
                            }
                        }
-                       else if ((endint = htmlcode1.LastIndexOf(">", Findexof - 1, Findexof - startatindex)) != -1)
+                       else if ((endint = htmlcode1.LastIndexOf(">", Math.Max(Findexof - 1, 0), Findexof - startatindex)) != -1)
                        {
                            if (htmlcode1.Substring(htmlcode1.IndexOf('<', startatindex) + 1, 2) == "/a")
                            {

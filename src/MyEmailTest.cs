@@ -15,8 +15,8 @@ namespace TOOL
          private static string EmialSmtp = ConfigurationManager.AppSettings["EmialSmtp"].ToString();
          private static string EmialName = ConfigurationManager.AppSettings["EmialName"].ToString();
          private static string EmialPwd = ConfigurationManager.AppSettings["EmialPwd"].ToString();
-        private const string KEY_64 = "CHANGEME";//注意了，KEY必须是64位
-        private const string IV_64 = "CHANGEME";
+        private static string KEY_64 = ConfigurationManager.AppSettings["EmialKey"].ToString();//注意了，KEY必须是64位
+        private static string IV_64 = ConfigurationManager.AppSettings["EmialIV"].ToString();
 
 
         public MyEmailTest()
@@ -29,7 +29,7 @@ namespace TOOL
         //用户注册时发送邮件
         public static void ReginsEmail(string email)
         {
-            string str = HttpUrl + "F/Activate.aspx?UN=" + EnCode(email);
+            string str = HttpUrl + "F/Activate.aspx?UN=" + Uri.EscapeDataString(EnCode(email));
             string strBody = "您好：<br/>";
             strBody = strBody + "歡迎註冊HKFRM網站<br/>";
             strBody = strBody + "驗證地址：<a href=\"" + str + "\" target=\"_blank\">" + str + "</a>";
@@ -41,7 +41,7 @@ namespace TOOL
         //重置密码的时候发送邮件
         public static void ResetEmail(string email)
         {
-            string str = HttpUrl + "F/Activatep.aspx?UN=" + EnCode(email);
+            string str = HttpUrl + "F/Activatep.aspx?UN=" + Uri.EscapeDataString(EnCode(email));
             string strBody = "您好：<br/>";
             strBody = strBody + "歡迎註冊HKFRM網站<br/>";
             strBody = strBody + "驗證地址：<a href=\"" + str + "\" target=\"_blank\">" + str + "</a>";
@@ -66,6 +66,8 @@ namespace TOOL
             mailMessage.IsBodyHtml = true;                      //是否是HTML郵件
                                                                 
             smtpClient.Send(mailMessage);                       //發送郵件
+            mailMessage.Dispose();
+            smtpClient.Dispose();
 
         }
 
@@ -84,6 +86,8 @@ namespace TOOL
             mailMessage.IsBodyHtml = true;                      //是否是HTML郵件
                                                                 
             smtpClient.Send(mailMessage);                       //發送郵件
+            mailMessage.Dispose();
+            smtpClient.Dispose();
 
 
         }

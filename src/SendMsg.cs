@@ -30,6 +30,7 @@ namespace TOOL
 
               TOOL.JianzhouWebservice.sendBatchMessageResponseBody response = responseResult.Body;
               code = response.sendBatchMessageReturn.ToString();
+              ((BusinessServiceClient)proxy).Close();
               return code;
           }
 
@@ -60,6 +61,7 @@ namespace TOOL
 
               TOOL.JianzhouWebservice.sendTimelyMessageResponseBody response = responseResult.Body;
               code = response.sendTimelyMessageReturn.ToString();
+              ((BusinessServiceClient)proxy).Close();
               return code;
 
           }

@@ -12,7 +12,7 @@ namespace TOOL
             HttpResponse Response = HttpContext.Current.Response;
             Response.ContentEncoding = Encoding.GetEncoding("GB2312");
             Response.AppendHeader("Content-Disposition", "attachment;filename=" + FileName);
-            Response.Charset = "UTF-8";
+            Response.Charset = "GB2312";
 
             string ClientRecords = "";
             string rowstr = "";

@@ -35,7 +35,7 @@ namespace TOOL
         }
         public static bool GetModelRoles(string ModelName)
         {
-            if (GetUserCookieVal("LoginRoles").IndexOf(ModelName) > -1)
+            if (("," + GetUserCookieVal("LoginRoles") + ",").IndexOf("," + ModelName + ",") > -1)
                 return true;
             else
                 return false;

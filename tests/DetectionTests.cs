@@ -28,7 +28,7 @@ public class DetectionTests
     public void ReplacebiaojiEscapesAndReplacefuhaoRestores()
     {
         string escaped = Detection.replacebiaoji("<b>\"x\"&'\tend\n");
-        Assert.Equal("&lt;b&gt;&quot;x&quot;&amp;&acute;&nbsp;&nbsp;&nbsp;&nbsp;end<br/>", escaped);
+        Assert.Equal("&lt;b&gt;&quot;x&quot;&amp;&#39;&nbsp;&nbsp;&nbsp;&nbsp;end<br/>", escaped);
         Assert.Equal("<b>\"x\"&'\tend\n", Detection.replacefuhao(escaped));
         Assert.Equal("", Detection.replacebiaoji(""));
         Assert.Equal("", Detection.replacefuhao(null));

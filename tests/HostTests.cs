@@ -67,6 +67,6 @@ public class HostTests
     {
         Assert.Equal("False||False", Get("Login.aspx"));
         Assert.Equal("True|张三|True", Get("Login.aspx", "LoginVal=LoginName=%E5%BC%A0%E4%B8%89&LoginRoles=News,Admin"));
-        Assert.Equal("True|Li|False", Get("Login.aspx", "LoginVal=LoginName=Li&LoginRoles=Admin"));
+        Assert.Equal("True|Li|False", Get("Login.aspx", "LoginVal=LoginName=Li&LoginRoles=Admin,NewsAdmin"));
     }
 }

@@ -31,5 +31,7 @@ public class KeyWordTests
             KeyWord.GetInnertLink("<p>Java and java</p>", "java", "t", "/j", "_blank", 1));
         Assert.Equal("<a href=\"/x\">java</a>",
             KeyWord.GetInnertLink("<a href=\"/x\">java</a>", "java", "t", "/j", "_blank", 0));
+        Assert.Equal("<a href=\"/j\" target=\"_blank\">Java</a> first",
+            KeyWord.GetInnertLink("Java first", "java", "t", "/j", "_blank", 0));
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -11,10 +12,14 @@ using Xunit;
 public class MailTests
 {
     [Fact]
-    public void EnCodeRoundTripsAndDeCodeRefusesGarbage()
+    public void EnCodeRoundTripsWithTheSitesKeyAndDeCodeRefusesGarbage()
     {
         string token = MyEmailTest.EnCode("someone@example.test");
         Assert.NotEqual("someone@example.test", token);
+        byte[] cipher = Convert.FromBase64String(token);
+        ICryptoTransform des = DES.Create().CreateDecryptor(Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["EmialKey"]),
+            Encoding.ASCII.GetBytes(ConfigurationManager.AppSettings["EmialIV"]));
+        Assert.Equal("someone@example.test", Encoding.UTF8.GetString(des.TransformFinalBlock(cipher, 0, cipher.Length)));
         Assert.Equal("someone@example.test", MyEmailTest.DeCode(token));
         Assert.Null(MyEmailTest.DeCode("not base64!"));
     }
@@ -22,8 +27,9 @@ public class MailTests
     [Fact]
     public void ReginsEmailDeliversTheActivationLink()
     {
-        MyEmailTest.ReginsEmail("someone@example.test");
-        AssertMail("someone@example.test", "HKFRM註冊郵箱驗證", "F/Activate.aspx?UN=");
+        // 用 App.config 的 EmialKey, 此地址的验证码含有 '+'
+        MyEmailTest.ReginsEmail("user@example.test");
+        AssertMail("user@example.test", "HKFRM註冊郵箱驗證", "F/Activate.aspx?UN=");
     }
 
     [Fact]
@@ -43,8 +49,8 @@ public class MailTests
         Assert.Equal(subject, HttpUtility.UrlDecode(header("Subject").Replace("=?utf-8?Q?", "").Replace("?=", "").Replace('=', '%'), Encoding.UTF8));
         Assert.StartsWith("text/html", header("Content-Type"));
         string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(head.Length + 2)));
-        string link = ConfigurationManager.AppSettings["HttpUrl"] + page + MyEmailTest.EnCode(to);
-        Assert.Contains("<a href=\"" + link + "\" target=\"_blank\">" + link + "</a>", body);
-        Assert.Equal(to, MyEmailTest.DeCode(link.Substring(link.IndexOf("UN=") + 3)));
+        string link = Regex.Match(body, "<a href=\"([^\"]*)\" target=\"_blank\">\\1</a>").Groups[1].Value;
+        Assert.StartsWith(ConfigurationManager.AppSettings["HttpUrl"] + page, link);
+        Assert.Equal(to, MyEmailTest.DeCode(HttpUtility.UrlDecode(link.Substring(link.IndexOf("UN=") + 3))));
     }
 }
