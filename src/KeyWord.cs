@@ -108,7 +108,7 @@ namespace TOOL
                        startint = htmlcode1.LastIndexOf("<", Math.Max(Findexof - 1, 0), Findexof - startatindex);
                        if (startint != -1 && htmlcode1.Substring(startint + 1, 1) != "/")
                        {
-                           if (htmlcode1.Substring(startint + 1, 1) == "a" || htmlcode1.Substring(startint + 1).StartsWith("pre") || htmlcode1.Substring(startint + 1).StartsWith("strong"))
+                           if (htmlcode1.Substring(startint + 1, 1) == "a" || string.CompareOrdinal(htmlcode1, startint + 1, "pre", 0, 3) == 0 || string.CompareOrdinal(htmlcode1, startint + 1, "strong", 0, 6) == 0)
                            {
                                startatindex = Findexof + keyword.Length;
                            }
