@@ -6,7 +6,7 @@ namespace TOOL
 {
     public class DBClass
     {
-        public static string connString = System.Configuration.ConfigurationManager.ConnectionStrings["NameDB"].ConnectionString.ToString();
+        public static string connString = System.Configuration.ConfigurationManager.ConnectionStrings["NameDB"].ConnectionString;
 
         public DBClass()
         {

@@ -138,7 +138,7 @@ namespace TOOL
             {
                 if (c[i] == 12288)//全角空格
                 {
-                    c[i] = (char)32;
+                    c[i] = ' ';
                 }
                 else if (c[i] > 65280 && c[i] < 65375)
                 {

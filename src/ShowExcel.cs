@@ -27,9 +27,9 @@ namespace TOOL
                 Response.ContentType = "application/ms-excel";
                 for (i = 0; i < dt.Columns.Count - 1; i++)
                 {
-                    ClientRecords = ClientRecords + dt.Columns[i].Caption.ToString() + "\t";
+                    ClientRecords = ClientRecords + dt.Columns[i].Caption + "\t";
                 }
-                ClientRecords = ClientRecords + dt.Columns[i].Caption.ToString() + "\n";
+                ClientRecords = ClientRecords + dt.Columns[i].Caption + "\n";
                 Response.Write(ClientRecords);
 
                 foreach (DataRow dr in rows)
