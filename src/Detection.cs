@@ -180,7 +180,7 @@ namespace TOOL
             bool isOk = true;
             try
             {
-                double a = double.Parse(s);
+                double.Parse(s);
 
 
             }
@@ -200,7 +200,7 @@ namespace TOOL
             bool isOk = true;
             try
             {
-                DateTime a = DateTime.Parse(s);
+                DateTime.Parse(s);
             }
             catch
             {

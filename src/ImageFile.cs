@@ -26,7 +26,6 @@ namespace TOOL
             if (Path != string.Empty)
             {
 
-                string FileName = System.IO.Path.GetFileName(Path);
                 string FileExtensionName = System.IO.Path.GetExtension(Path);
                 if (FileType == "Img")//图片格式文件
                 {

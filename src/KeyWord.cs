@@ -12,16 +12,16 @@ namespace TOOL
        {
            string value = src;
            Hashtable hasKey = new Hashtable();
-           int lenghth = value.Length;
+           int length = value.Length;
            foreach (string k in keys)
            {
-               lenghth = value.Length;
+               length = value.Length;
                if (!hasKey.ContainsKey(k))
                {
 
                    value = Regex.Replace(value, @"(?is)^((?:(?:(?!" + Regex.Escape(k) + @"|</?a\b).)*<a\b(?:(?!</?a\b).)*</a>)*(?:(?!" + Regex.Escape(k) + @"|</?a\b).)*)(?<tag>" + Regex.Escape(k) + @")"
                                    , @"$1<a href=""" + hashTable[k] + @""" target=""_blank"" title=""${tag}"">${tag}</a>");
-                   if (lenghth != value.Length)
+                   if (length != value.Length)
                    {
                        hasKey.Add(k, k);
                        if (hasKey.Count == 3)
